@@ -40,6 +40,11 @@ namespace SolFS
 		public const int ffEmulateFAT    = 0x8000;
 	}
 
+	/// <summary>storage that raises the callbacks</summary>
+	public class SolFSStorage
+	{
+	}
+
 	public delegate void SolFSCalculateHashEvent(SolFSStorage Sender, byte[] buffer, byte[] hashBuffer, ref int Result);
 	public delegate void SolFSValidateHashEvent(SolFSStorage Sender, byte[] buffer, byte[] hashBuffer, ref bool Valid, ref int Result);
 	public delegate void SolFSCloseFileEvent(SolFSStorage Sender, ref uint FileHandle, ref int Result);

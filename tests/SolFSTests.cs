@@ -1,0 +1,60 @@
+using System;
+using System.Linq;
+using SolFS;
+using Xunit;
+
+public class SolFSTests
+{
+	[Fact]
+	public void FlagsAreSeparateBitsThatCombineIntoMasks()
+	{
+		int[] attributes = { SolFSFileAttribute.attrFile, SolFSFileAttribute.attrDirectory, SolFSFileAttribute.attrDataTree,
+			SolFSFileAttribute.attrCompressed, SolFSFileAttribute.attrEncrypted, SolFSFileAttribute.attrSymLink, SolFSFileAttribute.attrSecret };
+		int[] findFlags = { SolFSFindFileFlag.ffNeedFullName, SolFSFindFileFlag.ffNeedFileTimes, SolFSFindFileFlag.ffNeedFileSize, SolFSFindFileFlag.ffEmulateFAT };
+		foreach (int[] flags in new[] { attributes, findFlags })
+		{
+			Assert.All(flags, f => Assert.Equal(1, System.Numerics.BitOperations.PopCount((uint)f)));
+			Assert.Equal(flags.Sum(), flags.Aggregate(0, (m, f) => m | f));
+		}
+		Assert.All(attributes, a => Assert.Equal(a, SolFSFileAttribute.attrAnyFile & a));
+		int mask = SolFSFileAttribute.attrDirectory | SolFSFileAttribute.attrCompressed | SolFSFormatFlag.ffFastFormat;
+		Assert.Equal((true, false, true), ((mask & SolFSFileAttribute.attrDirectory) != 0, (mask & SolFSFileAttribute.attrSymLink) != 0, (mask & SolFSFormatFlag.ffFastFormat) != 0));
+	}
+
+	static string Codes<T>() where T : struct, Enum => string.Join(" ", Enum.GetValues<T>().Select(v => $"{v}={Convert.ToInt32(v)}"));
+
+	[Fact]
+	public void OptionsCarryTheirCodes()
+	{
+		Assert.Equal("crNoCompression=0 crDefault=1 crCustom=2 crZLib=3 crRLE=4 crUnknown=-1", Codes<SolFSCompression>());
+		Assert.Equal("ecNoEncryption=0 ecAES256_SHA256=1 ecCustom256=2 ecAES256_HMAC256=3 ecUnknown=-1", Codes<SolFSEncryption>());
+		Assert.Equal("somCreateNew=0 somCreateAlways=1 somOpenExisting=2 somOpenAlways=3", Codes<StorageOpenMode>());
+	}
+
+	[Fact]
+	public void CallbacksSeeTheSenderAndHandBackTheirResults()
+	{
+		var storage = new SolFSStorage();
+		byte[] data = { 1, 2, 3 }, hash = new byte[1];
+		int result = -1, outSize = 0;
+		bool valid = false;
+		ulong size = 0;
+		uint handle = 7;
+
+		SolFSCalculateHashEvent calculate = (SolFSStorage sender, byte[] buffer, byte[] hashBuffer, ref int Result) =>
+			Result = sender == storage ? hashBuffer[0] = (byte)buffer.Sum(b => b) : 99;
+		calculate(storage, data, hash, ref result);
+		SolFSValidateHashEvent validate = (SolFSStorage sender, byte[] buffer, byte[] hashBuffer, ref bool Valid, ref int Result) =>
+			Valid = hashBuffer[0] == buffer.Sum(b => b);
+		validate(storage, data, hash, ref valid, ref result);
+		SolFSDecompressDataEvent decompress = (SolFSStorage sender, byte[] inData, byte[] outData, ref int OutSize, ref int Result) =>
+			OutSize = inData.Length;
+		decompress(storage, data, data, ref outSize, ref result);
+		SolFSGetFileSizeEvent getSize = (SolFSStorage sender, uint FileHandle, ref ulong Size, ref int Result) => Size = FileHandle * 512UL;
+		getSize(storage, handle, ref size, ref result);
+		SolFSCloseFileEvent close = (SolFSStorage sender, ref uint FileHandle, ref int Result) => FileHandle = 0;
+		close(storage, ref handle, ref result);
+
+		Assert.Equal((6, 6, true, 3, 3584UL, 0u), (hash[0], result, valid, outSize, size, handle));
+	}
+}
