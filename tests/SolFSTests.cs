@@ -42,7 +42,10 @@ public class SolFSTests
 		uint handle = 7;
 
 		SolFSCalculateHashEvent calculate = (SolFSStorage sender, byte[] buffer, byte[] hashBuffer, ref int Result) =>
-			Result = sender == storage ? hashBuffer[0] = (byte)buffer.Sum(b => b) : 99;
+		{
+			hashBuffer[0] = (byte)buffer.Sum(b => b);
+			Result = sender == storage ? 0 : 1;
+		};
 		calculate(storage, data, hash, ref result);
 		SolFSValidateHashEvent validate = (SolFSStorage sender, byte[] buffer, byte[] hashBuffer, ref bool Valid, ref int Result) =>
 			Valid = hashBuffer[0] == buffer.Sum(b => b);
@@ -55,6 +58,6 @@ public class SolFSTests
 		SolFSCloseFileEvent close = (SolFSStorage sender, ref uint FileHandle, ref int Result) => FileHandle = 0;
 		close(storage, ref handle, ref result);
 
-		Assert.Equal((6, 6, true, 3, 3584UL, 0u), (hash[0], result, valid, outSize, size, handle));
+		Assert.Equal((6, 0, true, 3, 3584UL, 0u), (hash[0], result, valid, outSize, size, handle));
 	}
 }
