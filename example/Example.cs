@@ -15,7 +15,7 @@ Console.WriteLine($"attributes 0x{mask:X4}: file {(mask & SolFSFileAttribute.att
 
 var compression = (SolFSCompression)(args.Length % 5);
 var encryption = (SolFSEncryption)(data.Length % 4);
-var mode = Enum.Parse<StorageOpenMode>("somOpenAlways");
+var mode = StorageOpenMode.somOpenAlways;
 Console.WriteLine($"options: {compression} ({(int)compression}), {encryption} ({(int)encryption}), {mode} ({(int)mode})");
 
 SolFSCalculateHashEvent calculateHash = (SolFSStorage sender, byte[] buffer, byte[] hashBuffer, ref int Result) =>
