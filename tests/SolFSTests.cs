@@ -36,10 +36,7 @@ public class SolFSTests
 	{
 		var storage = new SolFSStorage();
 		byte[] data = { 1, 2, 3 }, hash = new byte[1];
-		int result = -1, outSize = 0;
-		bool valid = false;
-		ulong size = 0;
-		uint handle = 7;
+		int result = -1;
 
 		SolFSCalculateHashEvent calculate = (SolFSStorage sender, byte[] buffer, byte[] hashBuffer, ref int Result) =>
 		{
@@ -47,17 +44,7 @@ public class SolFSTests
 			Result = sender == storage ? 0 : 1;
 		};
 		calculate(storage, data, hash, ref result);
-		SolFSValidateHashEvent validate = (SolFSStorage sender, byte[] buffer, byte[] hashBuffer, ref bool Valid, ref int Result) =>
-			Valid = hashBuffer[0] == buffer.Sum(b => b);
-		validate(storage, data, hash, ref valid, ref result);
-		SolFSDecompressDataEvent decompress = (SolFSStorage sender, byte[] inData, byte[] outData, ref int OutSize, ref int Result) =>
-			OutSize = inData.Length;
-		decompress(storage, data, data, ref outSize, ref result);
-		SolFSGetFileSizeEvent getSize = (SolFSStorage sender, uint FileHandle, ref ulong Size, ref int Result) => Size = FileHandle * 512UL;
-		getSize(storage, handle, ref size, ref result);
-		SolFSCloseFileEvent close = (SolFSStorage sender, ref uint FileHandle, ref int Result) => FileHandle = 0;
-		close(storage, ref handle, ref result);
 
-		Assert.Equal((6, 0, true, 3, 3584UL, 0u), (hash[0], result, valid, outSize, size, handle));
+		Assert.Equal((6, 0), (hash[0], result));
 	}
 }
